@@ -137,7 +137,6 @@ return rt";
 
 		void RegVar(string table, string name, LuaCSFunction func)
 		{
-			if (func == null) return;
 			lua.GetField(-1, table);
 			lua.PushString(name);
 			PushFunction(func);

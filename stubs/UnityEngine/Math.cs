@@ -81,11 +81,6 @@ namespace UnityEngine
             Num.Vector3 r = Num.Vector3.TransformNormal(v.ToNumerics(), m);
             return new Vector3(r.X, r.Y, r.Z);
         }
-
-        public override string ToString()
-        {
-            return m.ToString();
-        }
     }
 
     public static class Mathf
@@ -127,9 +122,5 @@ namespace UnityEngine
 
     public struct Color32
     {
-        public byte r;
-        public byte g;
-        public byte b;
-        public byte a;
     }
 }

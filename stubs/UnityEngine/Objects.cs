@@ -137,6 +137,5 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collider collider;
     }
 }
