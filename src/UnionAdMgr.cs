@@ -106,7 +106,11 @@ public class UnionAdMgr
         }
         Ad ad = rewardAd;
         rewardAd = null;
-        ad.Show(e => unionQueue.Enqueue(() => UnionRewardAdHandlerLoaded(0, "reward ad " + e)));
+        ad.Show(e => unionQueue.Enqueue(() =>
+        {
+            if (e == "closed") ad.Dispose();
+            UnionRewardAdHandlerLoaded(0, "reward ad " + e);
+        }));
     }
 
     public void ShowFullScreenVideoAd()
@@ -118,7 +122,11 @@ public class UnionAdMgr
         }
         Ad ad = fullScreenVideoAd;
         fullScreenVideoAd = null;
-        ad.Show(e => unionQueue.Enqueue(() => FullScreenVideoAdLoaded(0, "full screen video ad " + e)));
+        ad.Show(e => unionQueue.Enqueue(() =>
+        {
+            if (e == "closed") ad.Dispose();
+            FullScreenVideoAdLoaded(0, "full screen video ad " + e);
+        }));
     }
 
     public void DisposeRewardAds()
