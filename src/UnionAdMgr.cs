@@ -99,33 +99,28 @@ public class UnionAdMgr
 
     public void ShowRewardAd()
     {
-        if (rewardAd == null)
-        {
-            Debug.Log("reward ad not loaded");
-            return;
-        }
-        Ad ad = rewardAd;
-        rewardAd = null;
-        ad.Show(e => unionQueue.Enqueue(() =>
-        {
-            if (e == "closed") ad.Dispose();
-            UnionRewardAdHandlerLoaded(0, "reward ad " + e);
-        }));
+        ShowAd(ref rewardAd, "reward ad", UnionRewardAdHandlerLoaded);
     }
 
     public void ShowFullScreenVideoAd()
     {
-        if (fullScreenVideoAd == null)
+        ShowAd(ref fullScreenVideoAd, "full screen video ad", FullScreenVideoAdLoaded);
+    }
+
+    // 展示后该广告不再可用；SDK的每个回报入队，关闭后释放
+    void ShowAd(ref Ad loaded, string name, Action<int, string> raise)
+    {
+        if (loaded == null)
         {
-            Debug.Log("full screen video ad not loaded");
+            Debug.Log(name + " not loaded");
             return;
         }
-        Ad ad = fullScreenVideoAd;
-        fullScreenVideoAd = null;
+        Ad ad = loaded;
+        loaded = null;
         ad.Show(e => unionQueue.Enqueue(() =>
         {
             if (e == "closed") ad.Dispose();
-            FullScreenVideoAdLoaded(0, "full screen video ad " + e);
+            raise(0, name + " " + e);
         }));
     }
 
