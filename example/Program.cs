@@ -55,7 +55,7 @@ static class Program
         agent.OnCollisionEnter(new Collision());
         agent.OnCollisionEnter(null);
         agent.OnTriggerExit(new GameObject("Wall").AddComponent<Collider>());
-        agent.OnControllerColliderHit("Player");
+        ball.SendMessage("OnControllerColliderHit", new ControllerColliderHit());
         ColliderAgent2D agent2D = ball.AddComponent<ColliderAgent2D>();
         agent2D.onCollision2DEnter += c => Debug.Log("J4 2D trigger enter from " + c.name);
         agent2D.OnTriggerEnter2D(new GameObject("Coin").AddComponent<Collider2D>());

@@ -38,7 +38,7 @@ public class ColliderAgent : MonoBehaviour
             onTriggerExit(other);
     }
 
-    public void OnControllerColliderHit(object hit)
+    public void OnControllerColliderHit(ControllerColliderHit hit)
     {
         if (onControllerColliderHit != null && null != hit)
             onControllerColliderHit(hit);

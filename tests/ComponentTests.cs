@@ -121,6 +121,7 @@ public class ComponentTests
         agent.onTriggerExit += c => got.Add(c);
         agent.onControllerColliderHit += c => got.Add(c);
         Collision collision = new Collision();
+        ControllerColliderHit hit = new ControllerColliderHit();
         Collider wall = new GameObject("Wall").AddComponent<Collider>();
         agent.OnCollisionEnter(collision);
         agent.OnCollisionStay(collision);
@@ -128,10 +129,10 @@ public class ComponentTests
         agent.OnTriggerEnter(wall);
         agent.OnTriggerStay(wall);
         agent.OnTriggerExit(wall);
-        agent.OnControllerColliderHit("hit");
+        ball.SendMessage("OnControllerColliderHit", hit);
         agent.OnCollisionEnter(null);
         agent.OnTriggerExit(null);
-        Assert.Equal(new object[] { collision, collision, collision, wall, wall, wall, "hit" }, got);
+        Assert.Equal(new object[] { collision, collision, collision, wall, wall, wall, hit }, got);
 
         ColliderAgent2D agent2D = ball.AddComponent<ColliderAgent2D>();
         agent2D.OnTriggerEnter2D(new GameObject("Coin").AddComponent<Collider2D>());

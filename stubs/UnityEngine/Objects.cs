@@ -43,15 +43,17 @@ namespace UnityEngine
             return component;
         }
 
-        // calls the method of that name, public or private, on each component, as the engine sends its messages
-        public void SendMessage(string methodName)
+        // calls the method of that name, public or private, on each component, as the engine sends its messages;
+        // with an argument, only a method whose parameter is exactly the argument's type, as the engine checks its physics and controller messages
+        public void SendMessage(string methodName, object value = null)
         {
             foreach (Component component in components.ToArray())
             {
-                MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                Type[] types = value == null ? Type.EmptyTypes : new[] { value.GetType() };
+                MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.ExactBinding, null, types, null);
                 if (method != null)
                 {
-                    method.Invoke(component, null);
+                    method.Invoke(component, value == null ? null : new[] { value });
                 }
             }
         }
@@ -136,6 +138,10 @@ namespace UnityEngine
     }
 
     public class Collision
+    {
+    }
+
+    public class ControllerColliderHit
     {
     }
 }
