@@ -47,13 +47,14 @@ namespace UnityEngine
         // with an argument, only a method whose parameter is exactly the argument's type, as the engine checks its physics and controller messages
         public void SendMessage(string methodName, object value = null)
         {
+            Type[] types = value == null ? Type.EmptyTypes : new[] { value.GetType() };
+            object[] arguments = value == null ? null : new[] { value };
             foreach (Component component in components.ToArray())
             {
-                Type[] types = value == null ? Type.EmptyTypes : new[] { value.GetType() };
                 MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.ExactBinding, null, types, null);
                 if (method != null)
                 {
-                    method.Invoke(component, value == null ? null : new[] { value });
+                    method.Invoke(component, arguments);
                 }
             }
         }
