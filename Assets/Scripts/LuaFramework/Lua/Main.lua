@@ -1,15 +1,15 @@
 -- The game's script, run by the example host with chart, otherChart, theme, scroller, cell and otherCell set.
 
--- J10 a cell view
+-- a cell view
 cell.cellIdentifier = "ItemCell"
 cell.cellIndex = 4
 cell.dataIndex = 7
 cell.active = true
-print("J10 cell", cell.cellIdentifier, cell.cellIndex, cell.dataIndex, cell.active)
+print("EnhancedScrollerCellView cell", cell.cellIdentifier, cell.cellIndex, cell.dataIndex, cell.active)
 cell:RefreshCellView()
-print("J10 cell == cell", cell == cell, "cell == otherCell", cell == otherCell)
+print("EnhancedScrollerCellView cell == cell", cell == cell, "cell == otherCell", cell == otherCell)
 
--- J11 a scroller's data source from three Lua functions
+-- a scroller's data source from three Lua functions
 local sizes = { 100, 120, 140 }
 local source = FrameWorkUI.EnhancedScrollerLuaDelegate.New(
 	function(s) return #sizes end,
@@ -19,27 +19,27 @@ local source = FrameWorkUI.EnhancedScrollerLuaDelegate.New(
 		otherCell.cellIndex = cellIndex
 		return otherCell
 	end)
-print("J11 cells", source:GetNumberOfCells(scroller), "size of data 1", source:GetCellViewSize(scroller, 1))
+print("EnhancedScrollerLuaDelegate cells", source:GetNumberOfCells(scroller), "size of data 1", source:GetCellViewSize(scroller, 1))
 local view = source:GetCellView(scroller, 2, 0)
-print("J11 cell view for data 2", view.dataIndex, view.cellIndex)
+print("EnhancedScrollerLuaDelegate cell view for data 2", view.dataIndex, view.cellIndex)
 source.GetNumberOfCellsFunc = function(s) return 10 end
-print("J11 cells after replacing the function", source:GetNumberOfCells(scroller))
-print("J11 New with two functions", pcall(FrameWorkUI.EnhancedScrollerLuaDelegate.New, print, print))
+print("EnhancedScrollerLuaDelegate cells after replacing the function", source:GetNumberOfCells(scroller))
+print("EnhancedScrollerLuaDelegate New with two functions", pcall(FrameWorkUI.EnhancedScrollerLuaDelegate.New, print, print))
 
--- J12 the ad manager
+-- the ad manager
 local ads = UnionAdMgr.Instance()
-print("J12 Instance() twice is one manager", ads == UnionAdMgr.Instance(), "New() another", ads ~= UnionAdMgr.New())
+print("UnionAdMgr Instance() twice is one manager", ads == UnionAdMgr.Instance(), "New() another", ads ~= UnionAdMgr.New())
 ads.RewardAdID = "reward-slot"
 ads.FullScreenVideoID = "video-slot"
 ads.BannerID = ""
-local function onReward(code, msg) print("J12 reward handler", code, msg) end
+local function onReward(code, msg) print("UnionAdMgr reward handler", code, msg) end
 ads.unionRewardAdHandler = ads.unionRewardAdHandler + onReward
-ads.unionFullScreenHandler = ads.unionFullScreenHandler + UnionAdMgr.UnionFullScreenHandler(function(code, msg) print("J12 video handler", code, msg) end)
-ads.unionBannerAdHandler = ads.unionBannerAdHandler + function(code, msg) print("J12 banner handler", code, msg) end
+ads.unionFullScreenHandler = ads.unionFullScreenHandler + UnionAdMgr.UnionFullScreenHandler(function(code, msg) print("UnionAdMgr video handler", code, msg) end)
+ads.unionBannerAdHandler = ads.unionBannerAdHandler + function(code, msg) print("UnionAdMgr banner handler", code, msg) end
 ads:LoadRewardAd()
-print("J12 reward ready before UpdateCheck", ads:RewardADReady())
+print("UnionAdMgr reward ready before UpdateCheck", ads:RewardADReady())
 UnionAdMgr.UpdateCheck()
-print("J12 reward ready after UpdateCheck", ads:RewardADReady())
+print("UnionAdMgr reward ready after UpdateCheck", ads:RewardADReady())
 ads:ShowRewardAd()
 UnionAdMgr.UpdateCheck()
 ads:LoadFullScreenVideoAd()
@@ -50,7 +50,7 @@ ads:ShowFullScreenVideoAd()
 ads:LoadFullScreenVideoAd()
 UnionAdMgr.UpdateCheck()
 ads:DisposeFullScreenVideoAd()
-print("J12 video ready after dispose", ads:FullScreeVideoReady())
+print("UnionAdMgr video ready after dispose", ads:FullScreeVideoReady())
 ads:LoadNativeNannerAd()
 UnionAdMgr.UpdateCheck()
 ads.BannerID = "banner-slot"
@@ -59,12 +59,12 @@ UnionAdMgr.UpdateCheck()
 ads.unionRewardAdHandler = ads.unionRewardAdHandler - onReward
 ads:LoadRewardAd()
 UnionAdMgr.UpdateCheck()
-print("J12 reward loaded with the handler removed", ads:RewardADReady())
+print("UnionAdMgr reward loaded with the handler removed", ads:RewardADReady())
 ads:DisposeRewardAds()
-ads:PrintLog("J12 PrintLog, slots " .. ads.RewardAdID .. " " .. ads.FullScreenVideoID .. " " .. ads.BannerID)
+ads:PrintLog("UnionAdMgr PrintLog, slots " .. ads.RewardAdID .. " " .. ads.FullScreenVideoID .. " " .. ads.BannerID)
 
--- J13 a line chart
-print("J13 LineChart calls through BaseChart:")
+-- a line chart
+print("LineChart calls through BaseChart:")
 chart:AddData("line", 2)
 chart:AddData(0, 3)
 chart:AddMultiData("line", 4)
@@ -80,5 +80,5 @@ chart:UpdateMultiData(0, 13, 1)
 chart:ClearAllData()
 chart:UpdateTheme(theme)
 chart:RefreshChart()
-print("J13 chart == otherChart", chart == otherChart, tostring(chart))
-print("J13 AddData without a value", pcall(chart.AddData, chart, "line"))
+print("LineChart chart == otherChart", chart == otherChart, tostring(chart))
+print("LineChart AddData without a value", pcall(chart.AddData, chart, "line"))
