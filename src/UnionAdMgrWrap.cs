@@ -8,36 +8,36 @@ public class UnionAdMgrWrap
 	{
 		// The base is System.Object, so the Lua class gets no members from any other wrapped type.
 		L.BeginClass(typeof(UnionAdMgr), typeof(System.Object));
-		L.RegFunction("RewardADReady", new LuaInterface.LuaCSFunction(RewardADReady));
-		L.RegFunction("FullScreeVideoReady", new LuaInterface.LuaCSFunction(FullScreeVideoReady));
-		L.RegFunction("FullScreenVideoAdLoaded", new LuaInterface.LuaCSFunction(FullScreenVideoAdLoaded));
-		L.RegFunction("UnionRewardAdHandlerLoaded", new LuaInterface.LuaCSFunction(UnionRewardAdHandlerLoaded));
-		L.RegFunction("UnionBannerAdHandlerLoaded", new LuaInterface.LuaCSFunction(UnionBannerAdHandlerLoaded));
-		L.RegFunction("Instance", new LuaInterface.LuaCSFunction(Instance));
-		L.RegFunction("UpdateCheck", new LuaInterface.LuaCSFunction(UpdateCheck));
-		L.RegFunction("LoadFullScreenVideoAd", new LuaInterface.LuaCSFunction(LoadFullScreenVideoAd));
-		L.RegFunction("ShowFullScreenVideoAd", new LuaInterface.LuaCSFunction(ShowFullScreenVideoAd));
-		L.RegFunction("LoadRewardAd", new LuaInterface.LuaCSFunction(LoadRewardAd));
-		L.RegFunction("ShowRewardAd", new LuaInterface.LuaCSFunction(ShowRewardAd));
-		L.RegFunction("LoadNativeNannerAd", new LuaInterface.LuaCSFunction(LoadNativeNannerAd));
-		L.RegFunction("DisposeRewardAds", new LuaInterface.LuaCSFunction(DisposeRewardAds));
-		L.RegFunction("DisposeFullScreenVideoAd", new LuaInterface.LuaCSFunction(DisposeFullScreenVideoAd));
-		L.RegFunction("PrintLog", new LuaInterface.LuaCSFunction(PrintLog));
-		L.RegFunction("New", new LuaInterface.LuaCSFunction(_CreateUnionAdMgr));
+		L.RegFunction("RewardADReady", RewardADReady);
+		L.RegFunction("FullScreeVideoReady", FullScreeVideoReady);
+		L.RegFunction("FullScreenVideoAdLoaded", FullScreenVideoAdLoaded);
+		L.RegFunction("UnionRewardAdHandlerLoaded", UnionRewardAdHandlerLoaded);
+		L.RegFunction("UnionBannerAdHandlerLoaded", UnionBannerAdHandlerLoaded);
+		L.RegFunction("Instance", Instance);
+		L.RegFunction("UpdateCheck", UpdateCheck);
+		L.RegFunction("LoadFullScreenVideoAd", LoadFullScreenVideoAd);
+		L.RegFunction("ShowFullScreenVideoAd", ShowFullScreenVideoAd);
+		L.RegFunction("LoadRewardAd", LoadRewardAd);
+		L.RegFunction("ShowRewardAd", ShowRewardAd);
+		L.RegFunction("LoadNativeNannerAd", LoadNativeNannerAd);
+		L.RegFunction("DisposeRewardAds", DisposeRewardAds);
+		L.RegFunction("DisposeFullScreenVideoAd", DisposeFullScreenVideoAd);
+		L.RegFunction("PrintLog", PrintLog);
+		L.RegFunction("New", _CreateUnionAdMgr);
 		// Lets tostring() on the userdata print the C# object instead of a bare userdata address.
-		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
-		L.RegVar("unionQueue", new LuaInterface.LuaCSFunction(get_unionQueue), new LuaInterface.LuaCSFunction(set_unionQueue));
-		L.RegVar("FullScreenVideoID", new LuaInterface.LuaCSFunction(get_FullScreenVideoID), new LuaInterface.LuaCSFunction(set_FullScreenVideoID));
-		L.RegVar("RewardAdID", new LuaInterface.LuaCSFunction(get_RewardAdID), new LuaInterface.LuaCSFunction(set_RewardAdID));
-		L.RegVar("BannerID", new LuaInterface.LuaCSFunction(get_BannerID), new LuaInterface.LuaCSFunction(set_BannerID));
-		L.RegVar("unionFullScreenHandler", new LuaInterface.LuaCSFunction(get_unionFullScreenHandler), new LuaInterface.LuaCSFunction(set_unionFullScreenHandler));
-		L.RegVar("unionRewardAdHandler", new LuaInterface.LuaCSFunction(get_unionRewardAdHandler), new LuaInterface.LuaCSFunction(set_unionRewardAdHandler));
-		L.RegVar("unionBannerAdHandler", new LuaInterface.LuaCSFunction(get_unionBannerAdHandler), new LuaInterface.LuaCSFunction(set_unionBannerAdHandler));
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
+		L.RegVar("unionQueue", get_unionQueue, set_unionQueue);
+		L.RegVar("FullScreenVideoID", get_FullScreenVideoID, set_FullScreenVideoID);
+		L.RegVar("RewardAdID", get_RewardAdID, set_RewardAdID);
+		L.RegVar("BannerID", get_BannerID, set_BannerID);
+		L.RegVar("unionFullScreenHandler", get_unionFullScreenHandler, set_unionFullScreenHandler);
+		L.RegVar("unionRewardAdHandler", get_unionRewardAdHandler, set_unionRewardAdHandler);
+		L.RegVar("unionBannerAdHandler", get_unionBannerAdHandler, set_unionBannerAdHandler);
 		// These three make callable delegate constructors, distinct from the lower-case event
 		// fields registered just above.
-		L.RegFunction("UnionBannerAdHandler", new LuaInterface.LuaCSFunction(UnionAdMgr_UnionBannerAdHandler));
-		L.RegFunction("UnionRewardAdHandler", new LuaInterface.LuaCSFunction(UnionAdMgr_UnionRewardAdHandler));
-		L.RegFunction("UnionFullScreenHandler", new LuaInterface.LuaCSFunction(UnionAdMgr_UnionFullScreenHandler));
+		L.RegFunction("UnionBannerAdHandler", UnionAdMgr_UnionBannerAdHandler);
+		L.RegFunction("UnionRewardAdHandler", UnionAdMgr_UnionRewardAdHandler);
+		L.RegFunction("UnionFullScreenHandler", UnionAdMgr_UnionFullScreenHandler);
 		L.EndClass();
 	}
 
