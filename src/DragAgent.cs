@@ -28,7 +28,7 @@ public class DragAgent : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
     public void OnEndDrag(PointerEventData eventData)
     { 
         if (onEndDragHandler != null && null != eventData)
-            onEndDragHandler(eventData); ;  
+            onEndDragHandler(eventData);
     }
 
     public void OnDrop(PointerEventData eventData)
